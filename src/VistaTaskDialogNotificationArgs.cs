@@ -1,0 +1,9 @@
+namespace Toolbox
+{
+    /// <summary>
+    /// What the task dialog tells a <see cref="VistaTaskDialogCallback"/> when the user interacts with it.
+    /// </summary>
+    public class VistaTaskDialogNotificationArgs
+    {
+    }
+}
