@@ -14,8 +14,8 @@ namespace Toolbox.Windows.Forms
             if (this.Height > 0 && this.Width > 0)
             {
                 Rectangle backgroundArea = new Rectangle(0, 0, this.Width, this.Height);
-                Brush backgroundBrush = new LinearGradientBrush(backgroundArea, Color.FromArgb(65, 111, 165), Color.FromArgb(107, 184, 110), LinearGradientMode.Vertical);
-                pevent.Graphics.FillRectangle(backgroundBrush, backgroundArea);
+                using (Brush backgroundBrush = new LinearGradientBrush(backgroundArea, Color.FromArgb(65, 111, 165), Color.FromArgb(107, 184, 110), LinearGradientMode.Vertical))
+                    pevent.Graphics.FillRectangle(backgroundBrush, backgroundArea);
             }
             else
                 base.OnPaintBackground(pevent);
