@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
@@ -41,7 +42,7 @@ namespace Toolbox.Tests
         {
             using (var comboBox = NewComboBox())
             {
-                Assert.Equal(DrawMode.OwnerDrawFixed, comboBox.ComboBox.DrawMode);
+                Assert.Equal(DrawMode.OwnerDrawVariable, comboBox.ComboBox.DrawMode);
                 Assert.True(DrawsDarkPixels(comboBox.ComboBox, 0));
                 Assert.False(DrawsDarkPixels(comboBox.ComboBox, -1));
             }
@@ -62,6 +63,26 @@ namespace Toolbox.Tests
 
                 Assert.Equal(graphics.MeasureString("Second page", comboBox.Font).ToSize().Height + 2, item.ItemHeight);
                 Assert.Equal(5, none.ItemHeight);
+            }
+        }
+
+        [Fact]
+        public void OnGlassDroppingDownMeasuresEachItem()
+        {
+            using (var form = new Form())
+            using (var graphics = form.CreateGraphics())
+            {
+                var comboBox = NewComboBox();
+                var heights = new List<int>();
+                comboBox.ComboBox.MeasureItem += (sender, e) => heights.Add(e.ItemHeight);
+                form.Controls.Add(new ToolStrip(comboBox));
+                form.Show();
+
+                comboBox.ComboBox.DroppedDown = true;
+                comboBox.ComboBox.DroppedDown = false;
+
+                int height = graphics.MeasureString("Second page", comboBox.Font).ToSize().Height + 2;
+                Assert.Equal(new[] { height, height }, heights);
             }
         }
 

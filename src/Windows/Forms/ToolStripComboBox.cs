@@ -14,7 +14,7 @@ namespace Toolbox.Windows.Forms
             // not change how this instance draws.
             if (GlassUtility.IsGlassSupported && GlassUtility.IsGlassEnabled)
             {
-                ComboBox.DrawMode = DrawMode.OwnerDrawFixed;
+                ComboBox.DrawMode = DrawMode.OwnerDrawVariable;
                 ComboBox.DrawItem += new DrawItemEventHandler(VistaDrawItem);
                 ComboBox.MeasureItem +=new MeasureItemEventHandler(VistaMeasureItem);
             }
