@@ -28,12 +28,12 @@ namespace Toolbox
         /// </summary>
         internal struct MARGINS
         {
-            public MARGINS(Padding t)
+            public MARGINS(Padding padding)
             {
-                this.Left = t.Left;
-                this.Right = t.Right;
-                this.Top = t.Top;
-                this.Bottom = t.Bottom;
+                this.Left = padding.Left;
+                this.Right = padding.Right;
+                this.Top = padding.Top;
+                this.Bottom = padding.Bottom;
             }
 
             #region Fields
