@@ -37,8 +37,7 @@ namespace Toolbox.Windows.Forms
             if (e.Index == -1)
                 return;
 
-            object item = this.Items[e.Index];
-            Size itemSize = e.Graphics.MeasureString(item.ToString(), this.Font).ToSize();
+            Size itemSize = e.Graphics.MeasureString(this.Items[e.Index].ToString(), this.Font).ToSize();
             // Adds two pixels of height so the text does not touch the item edges.
             e.ItemHeight = itemSize.Height + 2;
             e.ItemWidth = itemSize.Width;
