@@ -5,7 +5,7 @@ using System.Drawing;
 namespace Toolbox.Windows.Forms
 {
     /// <summary>
-    /// Derived from <see cref="TabControl"/> for remove then height of the tab buttons from display
+    /// Derived from <see cref="TabControl"/> to remove the height of the tab buttons from the display
     /// rectangle.
     /// </summary>
     public class SimpleTabControl : TabControl
